@@ -1,0 +1,24 @@
+// Stand-in for the Unity engine, not the engine: an RGBA colour.
+namespace UnityEngine
+{
+    public struct Color
+    {
+        public float r, g, b, a;
+
+        public Color(float r, float g, float b, float a)
+        {
+            this.r = r;
+            this.g = g;
+            this.b = b;
+            this.a = a;
+        }
+
+        public static Color white { get { return new Color(1, 1, 1, 1); } }
+        public static Color red { get { return new Color(1, 0, 0, 1); } }
+
+        public override string ToString()
+        {
+            return string.Format(System.Globalization.CultureInfo.InvariantCulture, "RGBA({0:F3}, {1:F3}, {2:F3}, {3:F3})", r, g, b, a);
+        }
+    }
+}
