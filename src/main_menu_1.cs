@@ -403,6 +403,20 @@ public class main_menu_1 : MonoBehaviour {
         {
 			PlayerPrefs.SetInt("tut", 0);
 		}
+
+		// The stars of each level, counted from position 1 to 30 by show_values.
+		if (!PlayerPrefs.HasKey("stars_value1"))
+        {
+			PlayerPrefs.SetString("stars_value1", new string('0', 31));
+		}
+		if (!PlayerPrefs.HasKey("stars_value2"))
+        {
+			PlayerPrefs.SetString("stars_value2", new string('0', 31));
+		}
+		if (!PlayerPrefs.HasKey("stars_value3"))
+        {
+			PlayerPrefs.SetString("stars_value3", new string('0', 31));
+		}
 	}
 
 	public void remove_ads()
