@@ -167,6 +167,8 @@ public class store1 : MonoBehaviour {
                 {
                     Time.timeScale = 1;
                     is_store_selected = false;
+                    // so that the next opening pauses again
+                    called = false;
                 }
 
 
