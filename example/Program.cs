@@ -86,7 +86,7 @@ public class Program {
         main_menu_1 menu = UnityEngine.Object.FindObjectOfType(typeof(main_menu_1)) as main_menu_1;
         if (menu != null)
         {
-            foreach (GameObject button in menu.settings_music_btn.Concat(menu.settings_sound_btn))
+            foreach (GameObject button in menu.settings_music_btn.Concat(menu.settings_sound_btn).Where(b => b.activeInHierarchy))
             {
                 Image image = button.GetComponent<Image>();
                 Console.WriteLine("  " + button.name + ": " + image.color + " " + (image.sprite == null ? "no sprite" : image.sprite.name));
