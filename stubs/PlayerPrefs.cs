@@ -10,6 +10,7 @@ namespace UnityEngine
     public class PlayerPrefs
     {
         static Dictionary<string, object> prefs;
+        static string file = Environment.GetEnvironmentVariable("PLAYERPREFS");
 
         // a line a key: its type (int, float or string), the key and the value
         static Dictionary<string, object> all()
@@ -17,7 +18,6 @@ namespace UnityEngine
             if (prefs == null)
             {
                 prefs = new Dictionary<string, object>();
-                string file = Environment.GetEnvironmentVariable("PLAYERPREFS");
                 if (file != null && File.Exists(file))
                 {
                     foreach (string[] line in File.ReadAllLines(file).Select(l => l.Split(' ', 3)).Where(l => l.Length == 3))
@@ -37,7 +37,6 @@ namespace UnityEngine
 
         static void save()
         {
-            string file = Environment.GetEnvironmentVariable("PLAYERPREFS");
             if (file == null) return;
             File.WriteAllLines(file, prefs.Select(p => (p.Value is int ? "int" : p.Value is float ? "float" : "string") + " " + p.Key + " "
                 + Convert.ToString(p.Value, CultureInfo.InvariantCulture)));
