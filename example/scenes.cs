@@ -63,8 +63,8 @@ public class scenes {
         loading.AddComponent<load_screen>();
         menu.store_panel = store(menu.not_enough_panel, menu.Weapon_Selection, loading).gameObject;
 
-        menu.settings_music_btn = new GameObject[] { button("settings_music_btn_0", menu.setting_menu_panel), button("settings_music_btn_1", menu.setting_menu_panel) };
-        menu.settings_sound_btn = new GameObject[] { button("settings_sound_btn_0", menu.setting_menu_panel), button("settings_sound_btn_1", menu.setting_menu_panel) };
+        menu.settings_music_btn = new GameObject[] { button("settings_music_btn_0", menu.setting_menu_panel, false), button("settings_music_btn_1", menu.setting_menu_panel, false) };
+        menu.settings_sound_btn = new GameObject[] { button("settings_sound_btn_0", menu.setting_menu_panel, true), button("settings_sound_btn_1", menu.setting_menu_panel, true) };
         GameObject slider = obj("sen_slider", menu.setting_menu_panel);
         slider.AddComponent<sensitivity_value>().sen_slider = slider.AddComponent<Slider>();
 
@@ -198,10 +198,11 @@ public class scenes {
     }
 
     //a music or sound button
-    static GameObject button(string name, GameObject parent)
+    static GameObject button(string name, GameObject parent, bool sound)
     {
         GameObject o = image(name, parent);
         sprite_switch sprites = o.AddComponent<sprite_switch>();
+        sprites.is_sound_player = sound;
         sprites.image_1 = new Sprite { name = "image_1" };
         sprites.image_2 = new Sprite { name = "image_2" };
         return o;

@@ -47,14 +47,14 @@ public class main_menu_1 : MonoBehaviour {
 		// A stored "yes" means muted, so isMusicMute starts true and the second button is drawn.
 		// The same string convention is written back by music_clicked.
 		if (PlayerPrefs.GetString ("Music") == "yes") {
-			settings_music_btn [1].GetComponent<Image> ().color = Color.white;
+			settings_music_btn [1].GetComponent<Image> ().color = Color.red;
 			isMusicMute = true;
 		} else {
 			settings_music_btn [0].GetComponent<Image> ().color = Color.red;
 			isMusicMute = false;
 		}
 		if (PlayerPrefs.GetString ("Sound") == "yes") {
-			settings_sound_btn [1].GetComponent<Image> ().color = Color.white;
+			settings_sound_btn [1].GetComponent<Image> ().color = Color.red;
 			isSoundMute = true;
 		} else {
 			settings_sound_btn [0].GetComponent<Image> ().color = Color.red;

@@ -7,6 +7,9 @@ public class sprite_switch: MonoBehaviour {
     //second texture is the "enabled texture"
     public Sprite image_1, image_2;
 
+    //set on the sound buttons; the others follow Music
+    public bool is_sound_player;
+
     //UI image refernence
     Image image_com;
     SpriteRenderer spriteRenderer;
@@ -28,11 +31,11 @@ public class sprite_switch: MonoBehaviour {
        
 
         //checking if it is sound player
-        if (PlayerPrefs.GetString("Sound") == "yes")
+        if (is_sound_player && PlayerPrefs.GetString("Sound") == "yes")
         {
             image_com.sprite = image_2;
         }
-        else
+        else if (is_sound_player)
         {
             image_com.sprite = image_1;
         }

@@ -33,6 +33,11 @@ public class main_menu_tests : scene_test {
         Assert.Equal(40, PlayerPrefs.GetInt("total_coins"));
         Assert.Equal(Color.white, colour(menu.settings_music_btn[0]));
         Assert.Equal(Color.red, colour(menu.settings_sound_btn[0]));
+        //each switch shows its own setting
+        menu.setting_btn_pressed();
+        Host.Frame();
+        Assert.Equal("image_2", menu.settings_music_btn[0].GetComponent<Image>().sprite.name);
+        Assert.Equal("image_1", menu.settings_sound_btn[0].GetComponent<Image>().sprite.name);
     }
 
     [Fact]
