@@ -80,7 +80,7 @@ public class store1 : MonoBehaviour {
     int total_coins;
 
     //logic variables
-    bool called, show_not_enough_propmt, show_money_deals;
+    bool called, show_not_enough_prompt, show_money_deals;
 
     //current value of the medic packs
     int total_medi_pack, total_air_strike_pack;
@@ -89,7 +89,7 @@ public class store1 : MonoBehaviour {
     int shield_selected;
 
     //armour type equipped
-    int armour_type_euiped;
+    int armour_type_equipped;
 
     //hard coded price of medic packs
     int[] medi_prices = { 500, 800, 1000 };
@@ -111,7 +111,7 @@ public class store1 : MonoBehaviour {
 	// Use this for initialization
 	void Start ()
     {
-        armour_type_euiped = PlayerPrefs.GetInt("armour_selected");
+        armour_type_equipped = PlayerPrefs.GetInt("armour_selected");
         get_count_of_items();
     }
 	
@@ -139,7 +139,7 @@ public class store1 : MonoBehaviour {
                 Time.timeScale = 0;
                 called = true;
             }
-            if (!show_not_enough_propmt)
+            if (!show_not_enough_prompt)
             {
 
                 //drawing the main menu screen
@@ -199,13 +199,13 @@ public class store1 : MonoBehaviour {
             }
 
             //if not enough coins
-            if (show_not_enough_propmt)
+            if (show_not_enough_prompt)
             {
                 GUI.DrawTexture(not_coin_main_bgR, not_coin_main_bg);
                 GUI.DrawTexture(not_coin_bgR, not_coin_bg);
                 if (GUI.Button(ok_btnR, string.Empty, ok_btn))
                 {
-                    show_not_enough_propmt = false;
+                    show_not_enough_prompt = false;
                 }
             }
         }
@@ -272,7 +272,7 @@ public class store1 : MonoBehaviour {
         {
             // Nothing is deducted on failure. The flag swaps the store view for the prompt on the
             // next OnGUI pass.
-            show_not_enough_propmt = true;
+            show_not_enough_prompt = true;
         }
     }
 
@@ -291,7 +291,7 @@ public class store1 : MonoBehaviour {
         }
         else
         {
-            show_not_enough_propmt = true;
+            show_not_enough_prompt = true;
         }
 
     }
